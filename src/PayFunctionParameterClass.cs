@@ -1,0 +1,7 @@
+public class PayFunctionParameterClass
+{
+
+    public int Index;
+
+    public bool IsPay;
+}
