@@ -107,6 +107,8 @@ public class PaymentSDK
     /// <param name="name">Name.</param>
     public void setHandleName(string name)
     {
+        AndroidJavaClass jClass = new AndroidJavaClass("com.gamemenu.engine.SDK");
+        jClass.CallStatic("setHandleName", name);
     }
 
     /// <summary>
@@ -135,5 +137,7 @@ public class PaymentSDK
     /// <param name="chargeIndex">Charge index.</param>
     public void startGetFreeKey(int chargeIndex)
     {
+        AndroidJavaClass jClass = new AndroidJavaClass("com.gamemenu.engine.SDK");
+        jClass.CallStatic("onBuy", chargeIndex);
     }
 }
