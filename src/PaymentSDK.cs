@@ -119,7 +119,7 @@ public class PaymentSDK
     public void startShare(string title, string content, string imgPath)
     {
         AndroidJavaClass jClass = new AndroidJavaClass("com.gamemenu.engine.SDK");
-        jClass.CallStatic("onShowMore");
+        jClass.CallStatic("onShare", title, content, imgPath);
     }
 
     /// <summary>

@@ -88,6 +88,11 @@ namespace com.gamemenu.engine
         {
             Debug.Log("SDK: the more-games page shows");
         }
+
+        public static void onShare(string title, string content, string imgPath)
+        {
+            Debug.Log("SDK: shares '" + title + "', '" + content + "', image '" + imgPath + "'");
+        }
     }
 }
 

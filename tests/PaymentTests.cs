@@ -95,6 +95,15 @@ public class PaymentTests : IDisposable
     }
 
     [Fact]
+    public void SetShareSharesTitleContentAndScreenshot()
+    {
+        Program.Game(new StringReader("SetShare"));
+
+        Assert.Contains("SDK: shares 'GameShare', 'Zombie Craze is Good Game', image '"
+            + Application.persistentDataPath + "/Screenshot.png'", output.ToString());
+    }
+
+    [Fact]
     public void DataManagerSaveThenLoadKeepsSwitchesAndVolumes()
     {
         DataManager saved = new GameObject("Saved").AddComponent<DataManager>();
