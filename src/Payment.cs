@@ -50,7 +50,7 @@ public class Payment : MonoBehaviour
 
         string[] array = result.Split(',');
 
-        if (array[0] == "1")
+        if (array[0] == PaymentResultCode.CHARGE_SUCCESS)
         {
 
             if (array[1] == "14")
