@@ -56,8 +56,8 @@ public class Payment : MonoBehaviour
             if (array[1] == "14")
             {
 
-                PayFunctionDelegate = new FunctionDelegate(UIManager.Self.GiftPlaneObj
-                    .GetComponent<GiftPanel>().PayGift);
+                PayFunctionDelegate = UIManager.Self.GiftPlaneObj
+                    .GetComponent<GiftPanel>().PayGift;
             }
 
             TargetPayFunctionParameter.IsPay = true;
